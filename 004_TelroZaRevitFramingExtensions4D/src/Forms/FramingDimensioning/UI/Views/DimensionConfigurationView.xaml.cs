@@ -1,0 +1,18 @@
+using System.Windows.Controls;
+
+namespace TelroZa.Revit.FramingExtensions4D.Forms.FramingDimensioning.UI.Views
+{
+    /// <summary>
+    /// Interaction logic for DimensionConfigurationView.xaml
+    /// </summary>
+    public partial class DimensionConfigurationView : UserControl
+    {
+        /// <summary>
+        /// Only loads the XAML; there is no code-behind logic.
+        /// </summary>
+        public DimensionConfigurationView()
+        {
+            InitializeComponent();
+        }
+    }
+}

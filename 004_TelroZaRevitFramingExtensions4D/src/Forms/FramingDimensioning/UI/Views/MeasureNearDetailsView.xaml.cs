@@ -1,0 +1,15 @@
+using System.Windows.Controls;
+
+namespace TelroZa.Revit.FramingExtensions4D.Forms.FramingDimensioning.UI.Views
+{
+    public partial class MeasureNearDetailsView : UserControl
+    {
+        /// <summary>
+        /// The constructor only loads the XAML for this view.
+        /// </summary>
+        public MeasureNearDetailsView()
+        {
+            InitializeComponent();
+        }
+    }
+}

@@ -1,0 +1,22 @@
+namespace TelroZa.Revit.ExcelReader.Utils
+{
+    internal class Argument<T> : IArgument<T>
+    {
+        private T _value;
+        public Argument(T value)
+        {
+            _value = value;
+        }
+        /// <summary>
+        /// Explicit implementation, so Value is readable only through IArgument&lt;T&gt;
+        /// references.
+        /// </summary>
+        T IArgument<T>.Value
+        {
+            get
+            {
+                return _value;
+            }
+        }
+    }
+}
