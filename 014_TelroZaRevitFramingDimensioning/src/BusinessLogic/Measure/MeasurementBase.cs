@@ -4,7 +4,6 @@ using TelroZa.Geometry.Extensions;
 using Autodesk.Revit.DB;
 using Line = Autodesk.Revit.DB.Line;
 using TelroZa.Revit.FramingDimensioning.BusinessLogic.Measure.Enums;
-using TelroZa.Revit.FramingDimensioning.BusinessLogic.References;
 namespace TelroZa.Revit.FramingDimensioning.BusinessLogic.Measure
 {
   

@@ -1,12 +1,10 @@
 using System.Collections.Generic;
 
-using TelroZa.CollectionExtensions;
 using TelroZa.Common.ValueProviders.Interfaces;
 using TelroZa.Common.ValueProviders.Implementations;
 using TelroZa.ElementExtentions;
 using TelroZa.Revit.FramingDimensioning.BusinessLogic.Model.Rule;
 using TelroZa.Revit.FramingDimensioning.DataAccess.Repositories;
-using TelroZa.Wpf.Extensions;
 
 using Autodesk.Revit.DB;
 

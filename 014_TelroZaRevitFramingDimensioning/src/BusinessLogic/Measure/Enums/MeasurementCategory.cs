@@ -1,0 +1,7 @@
+namespace TelroZa.Revit.FramingDimensioning.BusinessLogic.Measure.Enums;
+
+public enum MeasurementCategory
+{
+    Default,
+    Sloped
+}
