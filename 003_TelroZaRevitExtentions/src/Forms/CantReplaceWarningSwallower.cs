@@ -1,6 +1,5 @@
 using Autodesk.Revit.DB;
 using Autodesk.Revit.UI;
-using Autodesk.Revit.UI.Events;
 using System.Collections.Generic;
 
 namespace TelroZa.Revit.Extentions.Forms

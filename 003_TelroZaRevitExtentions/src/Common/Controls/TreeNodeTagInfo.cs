@@ -1,7 +1,5 @@
 using Autodesk.Revit.DB;
 using Autodesk.Revit.UI;
-using TelroZa.Common.Extentions;
-using TelroZa.Common.UiElements.DataTemplates;
 using System.Drawing;
 
 namespace TelroZa.Revit.Extentions.Common.Controls

@@ -1,0 +1,8 @@
+namespace TelroZa.Common.Filtering.Model
+{
+    public enum FilterBooleanOperation
+    {
+        And,
+        Or
+    }
+}
