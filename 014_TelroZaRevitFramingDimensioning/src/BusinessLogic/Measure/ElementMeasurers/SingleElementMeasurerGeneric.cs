@@ -5,6 +5,7 @@ using TelroZa.Common.ValueProviders.Implementations;
 using TelroZa.ElementExtentions;
 using TelroZa.Revit.FramingDimensioning.BusinessLogic.Model.Rule;
 using TelroZa.Revit.FramingDimensioning.DataAccess.Repositories;
+using TelroZa.Wpf.Extensions;
 
 using Autodesk.Revit.DB;
 
