@@ -1,7 +1,5 @@
 using System.Windows;
 using System.Windows.Controls;
-using TelroZa.Common.Classes.Utilities;
-using TelroZa.Revit.Extentions.Templates.MarkingConfig;
 using TelroZa.Wpf.Extensions;
 using WF = System.Windows.Forms;
 

@@ -1,9 +1,7 @@
 using System.Collections.ObjectModel;
 using TelroZa.CompoundStructureExtensions.Common.BaseClasses.Interface;
 using TelroZa.Revit.Extentions.Common.Serializations.RuleParameters;
-using TelroZa.Revit.Extentions.Common.Types;
 using TelroZa.Revit.FramingExtensions4D.Classes.Mark;
-using TelroZa.Wpf.Extensions.MVVM;
 
 namespace TelroZa.Revit.FramingExtensions4D.Classes.DataClasses.DefaultConfig.ViewModel
 {

@@ -3,7 +3,6 @@ using TelroZa.Revit.FramingDimensioning.Interfaces;
 using Autodesk.Revit.DB;
 using System.Xml.Serialization;
 using TelroZa.ElementExtentions.StorageClasses.CNC;
-using TelroZa.Revit.FramingDimensioning.InstallationToolCNC;
 using System.ComponentModel;
 using System.Runtime.CompilerServices;
 using System;

@@ -1,0 +1,7 @@
+namespace TelroZa.ElementExtentions.StorageClasses
+{
+    /// <summary>One key/value entry kept with an element.</summary>
+    public class KeyValue
+    {
+    }
+}
