@@ -1,0 +1,9 @@
+namespace HelpWindow.ToolTipModlessWindow
+{
+    /// <summary>
+    /// Created by the Preloader only to load this assembly.
+    /// </summary>
+    public class HelpItem
+    {
+    }
+}

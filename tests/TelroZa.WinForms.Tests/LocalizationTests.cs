@@ -1,0 +1,48 @@
+using System.Windows.Forms;
+using Ac.Mui;
+using TelroZa.SmartBrowser.Mui;
+using Xunit;
+
+namespace TelroZa.WinForms.Tests
+{
+    public class LocalizationTests
+    {
+        private class CaptionForm : Form
+        {
+        }
+
+        [Fact]
+        public void SetControlsText_GivesNestedControlsTheCaptionsOfTheirCodes()
+        {
+            var label = new Label { Tag = "labelHideUnusedTabs", Text = "x" };
+            var unknown = new Button { Tag = "noSuchCode", Text = "keep" };
+            var untagged = new CheckBox { Text = "plain" };
+            var group = new GroupBox { Tag = "globalCaptionMarks" };
+            var panel = new Panel();
+            panel.Controls.Add(label);
+            group.Controls.Add(panel);
+            group.Controls.Add(unknown);
+            using var form = new CaptionForm { Tag = "globalCaptionPartSettingsForm" };
+            form.Controls.Add(group);
+            form.Controls.Add(untagged);
+
+            SmartBrowserMui.SetControlsText(form);
+
+            Assert.Equal("Part Settings", form.Text);
+            Assert.Equal("Marks", group.Text);
+            Assert.Equal("Hide unused tabs", label.Text);
+            Assert.Equal("keep", unknown.Text);
+            Assert.Equal("plain", untagged.Text);
+        }
+
+        [Fact]
+        public void GetString_TriesOwnResourcesThenNeutralThenDefaultThenCode()
+        {
+            Assert.Equal("Nothing", Localization.GetString("cNone"));
+            Assert.Equal("Not assigned", Localization.GetString("labelNotAssigned", "ignored"));
+            Assert.Equal("None", SmartBrowserMui.GetString("cNone"));
+            Assert.Equal("Fallback", SmartBrowserMui.GetString("noSuchCode", "Fallback"));
+            Assert.Equal("noSuchCode", Localization.GetString("noSuchCode"));
+        }
+    }
+}
