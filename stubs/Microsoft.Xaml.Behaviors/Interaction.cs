@@ -53,12 +53,6 @@ namespace Microsoft.Xaml.Behaviors
         public string EventName { get; set; }
         public Collection<TriggerAction> Actions { get; } = new();
 
-        public EventTrigger()
-        {
-        }
-
-        public EventTrigger(string eventName) => EventName = eventName;
-
         internal void Attach(DependencyObject source)
         {
             EventInfo info = source.GetType().GetEvent(EventName)
