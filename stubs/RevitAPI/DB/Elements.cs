@@ -22,6 +22,9 @@ namespace Autodesk.Revit.DB
         OST_Assemblies = -2000267,
         OST_Views = -2000279,
         OST_MechanicalEquipment = -2001140,
+        OST_DuctFitting = -2008010,
+        OST_PipeFitting = -2008049,
+        OST_FabricationDuctwork = -2008193,
     }
 
     public enum StorageType { None, Integer, Double, String, ElementId }

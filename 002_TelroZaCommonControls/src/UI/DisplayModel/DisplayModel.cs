@@ -1,0 +1,18 @@
+namespace TelroZa.CommonControls.UI.DisplayModel;
+
+/// <summary>
+/// A choice shown in a list: a stable key, the caption the user reads, and the value it stands for.
+/// </summary>
+public class DisplayModel<T>
+{
+    public DisplayModel(string key, string caption, T value)
+    {
+        Key = key;
+        Caption = caption;
+        Value = value;
+    }
+
+    public string Key { get; }
+    public string Caption { get; }
+    public T Value { get; }
+}
