@@ -1,10 +1,8 @@
-using TelroZa.CommonControls.UI.TreeConfiguration.Base;
 using TelroZa.CommonControls.UI.TreeConfiguration.Classes;
 using TelroZa.Revit.FramingExtensions4D.Classes.Utils;
 using TelroZa.Revit.FramingExtensions4D.Classes.WorkShop.VM;
 using TelroZa.Revit.FramingExtensions4D.Forms.SmartDetails.Controllers;
 using TelroZa.Wpf.Extensions.EventsHandlers.WeakAction;
-using TelroZa.Wpf.ViewModel;
 
 namespace TelroZa.Revit.FramingExtensions4D.Forms.SmartDetails.VM.Tabs
 {

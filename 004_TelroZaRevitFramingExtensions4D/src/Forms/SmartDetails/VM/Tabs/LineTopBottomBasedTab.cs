@@ -1,8 +1,6 @@
-using TelroZa.CommonControls.UI.TreeConfiguration.Base;
 using TelroZa.CommonControls.UI.TreeConfiguration.Classes;
 using TelroZa.Revit.FramingExtensions4D.Classes.Utils;
 using TelroZa.Wpf.Extensions.EventsHandlers.WeakAction;
-using TelroZa.Wpf.ViewModel;
 
 namespace TelroZa.Revit.FramingExtensions4D.Forms.SmartDetails.VM.Tabs
 {

@@ -2,14 +2,12 @@ using System;
 using System.Runtime.InteropServices;
 using System.Windows.Controls.Primitives;
 using Autodesk.Revit.DB;
-using TelroZa.CommonControls.UI.TreeConfiguration.Base;
 using TelroZa.CommonControls.UI.TreeConfiguration.Classes;
 using TelroZa.Revit.FramingExtensions4D.Classes.Utils;
 using TelroZa.Revit.FramingExtensions4D.Classes.WorkShop.VM;
 using TelroZa.Revit.FramingExtensions4D.Forms.SmartDetails.Controllers;
 using TelroZa.Revit.FramingExtensions4D.Forms.SmartDetails.Model;
 using TelroZa.Wpf.Extensions.EventsHandlers.WeakAction;
-using TelroZa.Wpf.ViewModel;
 using Visibility = System.Windows.Visibility;
 
 namespace TelroZa.Revit.FramingExtensions4D.Forms.SmartDetails.VM.Tabs

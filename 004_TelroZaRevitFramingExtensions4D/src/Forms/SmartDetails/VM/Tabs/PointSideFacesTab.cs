@@ -1,5 +1,4 @@
 using System;
-using TelroZa.CommonControls.HelpExtentions;
 using TelroZa.CommonControls.UI.TreeConfiguration.Classes;
 using TelroZa.Geometry;
 using TelroZa.Revit.FramingExtensions4D.Classes.Utils;

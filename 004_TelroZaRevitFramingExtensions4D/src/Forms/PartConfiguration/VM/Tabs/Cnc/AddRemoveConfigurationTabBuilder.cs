@@ -1,9 +1,6 @@
 using System.Windows;
 using TelroZa.CommonControls.UI.TreeConfiguration.Classes;
-using TelroZa.Revit.FramingExtensions4D.Forms.CommandLauncher.SheathingUiContext;
-using TelroZa.Wpf.Extensions.Enums;
 using TelroZa.Wpf.Extensions.EventsHandlers.WeakAction;
-using TelroZa.Wpf.Extensions.Extensions.DependencyObjectExtensions;
 
 namespace TelroZa.Revit.FramingExtensions4D.Forms.PartConfiguration.VM.Tabs.Cnc
 {

@@ -2,7 +2,6 @@ using System.ComponentModel;
 using Ac.Mui;
 using TelroZa.Revit.FramingExtensions4D.Classes.CNC.ExportConfig;
 using TelroZa.Revit.FramingExtensions4D.Forms.PartConfiguration.View;
-using TelroZa.Revit.MenuBuilder.Classes.Utils;
 
 namespace TelroZa.Revit.FramingExtensions4D.Forms.PartConfiguration.VM.Tabs.Cnc
 {

@@ -2,8 +2,6 @@ using System.Windows;
 using System.Windows.Controls;
 using Ac.Mui;
 using TelroZa.Revit.FramingExtensions4D.Classes.CNC.ExportConfig;
-using TelroZa.Wpf.Extensions.Extensions.DataGridExtensions;
-using TelroZa.Wpf.Styles.GlobalStyle;
 
 namespace TelroZa.Revit.FramingExtensions4D.Forms.PartConfiguration.VM.Tabs.Cnc
 {

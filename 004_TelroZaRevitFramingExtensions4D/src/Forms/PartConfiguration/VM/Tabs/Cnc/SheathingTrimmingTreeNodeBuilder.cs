@@ -7,7 +7,6 @@ using TelroZa.CommonControls.UI.TreeConfiguration.Classes.Interfaces;
 using TelroZa.Revit.FramingExtensions4D.Classes.CNC.ExportConfig;
 using TelroZa.Revit.FramingExtensions4D.Classes.SheathingTrimming;
 using TelroZa.Revit.FramingExtensions4D.Classes.Utils;
-using TelroZa.Wpf.Extensions.Extensions.DataGridExtensions;
 using TelroZa.Wpf.Extensions.ObservableCollections;
 
 namespace TelroZa.Revit.FramingExtensions4D.Forms.PartConfiguration.VM.Tabs.Cnc

@@ -1,5 +1,4 @@
 using Ac.Mui;
-using TelroZa.Revit.FramingDimensioning.LShapedStart.SectionSnapValues;
 
 namespace TelroZa.Revit.FramingExtensions4D.Forms.PartConfiguration.VM.Tabs.L
 {

@@ -1,0 +1,8 @@
+namespace TelroZa.Revit.FramingExtensions4D
+{
+    public enum FrameHostType
+    {
+        Wall,
+        Floor
+    }
+}
