@@ -1,0 +1,6 @@
+namespace TelroZa.Revit.FramingExtensions4D.Classes.Framing.Nogging
+{
+    public class TwoArrayNoggingsManager
+    {
+    }
+}

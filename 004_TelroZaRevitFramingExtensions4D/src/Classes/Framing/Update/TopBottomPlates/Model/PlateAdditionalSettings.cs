@@ -1,0 +1,6 @@
+namespace TelroZa.Revit.FramingExtensions4D.Classes.Framing.Update.TopBottomPlates.Model
+{
+    public class PlateAdditionalSettings
+    {
+    }
+}

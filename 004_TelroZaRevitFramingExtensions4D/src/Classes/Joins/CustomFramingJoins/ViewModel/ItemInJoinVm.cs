@@ -1,0 +1,6 @@
+namespace TelroZa.Revit.FramingExtensions4D.Classes.Joins.CustomFramingJoins.ViewModel
+{
+    public class ItemInJoinVm
+    {
+    }
+}
