@@ -29,7 +29,7 @@ namespace TelroZa.Revit.FramingExtensions4D.Classes.Selection
             private readonly Func<Element, bool> _allow;
             public ElementFilter(Func<Element, bool> allow) { _allow = allow; }
             public bool AllowElement(Element elem) => _allow(elem);
-            public bool AllowReference(Reference reference, XYZ position) => false;
+            public bool AllowReference(Reference reference, XYZ position) => true;
         }
     }
 }
