@@ -1,9 +1,13 @@
 using System.Collections.Generic;
+using System.ComponentModel;
+using System.Reflection;
+using Ac.Revit.Framing4D.UI.ViewModels;
 using Autodesk.Revit.DB;
 using TelroZa.ElementExtentions.StorageClasses;
 using TelroZa.Revit.FramingExtensions4D.Classes.CNC.ExportConfig;
 using TelroZa.Revit.FramingExtensions4D.Classes.CNC.MarkingConfig.NamingItem.CNCItems;
 using TelroZa.Revit.FramingExtensions4D.Classes.DataClasses;
+using TelroZa.Revit.FramingExtensions4D.Classes.DataClasses.DefaultConfig.Config;
 using TelroZa.Revit.FramingExtensions4D.Forms.SmartDetails.Model;
 using TelroZa.Revit.FramingExtensions4D.Forms.SmartDetails.Model.Configurations;
 using Xunit;
@@ -12,6 +16,22 @@ namespace TelroZa.Tests;
 
 public class FramingConfigurationTests
 {
+    [Fact]
+    public void GetNone_is_named_by_the_description_of_NONE_and_DisplayName_falls_back_to_Name()
+    {
+        var description = typeof(ConfigurationType).GetField(nameof(ConfigurationType.NONE)).GetCustomAttribute<DescriptionAttribute>().Description;
+        var none = FrameConfigurationBase.GetNone();
+        Assert.Equal(description, none.Name);
+        Assert.Equal("-1", none.Guid);
+        Assert.Equal(ConfigurationType.NONE, none.Ct);
+        Assert.Equal(description, none.DisplayName);
+
+        var config = new FrameConfigurationBase("Wall 140", "g1", ConfigurationType.NONE, 0, " ");
+        Assert.Equal("Wall 140", config.DisplayName);
+        config.DisplayName = "Outer wall";
+        Assert.Equal("Outer wall", config.DisplayName);
+    }
+
     [Fact]
     public void Cnc_captions_and_positions_with_a_value_outside_the_named_ones()
     {
