@@ -20,6 +20,7 @@ using TelroZa.Repository.Repositories.Implementations;
 using Ac.Revit.Framing4D.UI.ViewModels;
 using TelroZa.Revit.FramingExtensions4D.Frame.Layers;
 using Binding = System.Windows.Data.Binding;
+using Localization = Ac.Mui.Localization;
 
 namespace TelroZa.Revit.FramingExtensions4D.Forms.PartConfiguration.VM
 {

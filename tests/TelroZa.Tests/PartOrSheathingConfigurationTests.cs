@@ -1,0 +1,92 @@
+using System;
+using System.IO;
+using System.Linq;
+using Ac.Revit.Framing4D.UI.ViewModels;
+using Ac.Revit.Framing4D.UI.ViewModels.FrameHostTypes;
+using Autodesk.Revit.DB;
+using TelroZa.Revit.FramingExtensions4D.Classes.DataClasses.DefaultConfig.Config;
+using TelroZa.Revit.FramingExtensions4D.Classes.Parts.Split.Modify;
+using TelroZa.Revit.FramingExtensions4D.Forms.PartConfiguration.Controllers;
+using TelroZa.Revit.FramingExtensions4D.Forms.PartConfiguration.VM;
+using TelroZa.Revit.FramingExtensions4D.Forms.PartConfiguration.VM.PartConfiguration;
+using TelroZa.Revit.FramingExtensions4D.Frame.Layers;
+using TelroZa.Utilities.AppDomainUtils;
+using Xunit;
+
+namespace TelroZa.Tests;
+
+public class PartOrSheathingConfigurationTests
+{
+    [Fact]
+    public void The_library_repository_keeps_configurations_in_the_settings_folder()
+    {
+        string folder = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString());
+        AppDomain.CurrentDomain.SetData(ConfigAppDomain.SettingsFolderKey, folder);
+        var repository = PartOrSheathingConfigurationVmRepository<SheathingConfigurationVM>.GetRepository();
+        Assert.Empty(repository.GetConfigBaseInfo());
+
+        var config = new SheathingConfigurationVM { ConfigurationName = "OSB 12", HideUnusedTabs = true };
+        repository.Save(config);
+        Assert.False(string.IsNullOrEmpty(config.GUID));
+        File.WriteAllText(Path.Combine(repository.Folder, "broken.xml"), "<not a configuration");
+
+        var info = Assert.Single(PartOrSheathingConfigurationVmRepository<SheathingConfigurationVM>.GetRepository().GetConfigBaseInfo());
+        Assert.Equal((config.GUID, "OSB 12"), (info.GUID, info.ConfigurationName));
+        Assert.True(repository.Get(config.GUID).HideUnusedTabs);
+
+        repository.Delete(config.GUID);
+        Assert.Empty(repository.GetConfigBaseInfo());
+        Directory.Delete(folder, true);
+    }
+
+    [Fact]
+    public void Links_added_renamed_and_deleted_survive_Persist_and_GetAllLinkInfo()
+    {
+        var document = new Document();
+        var config = FrameHostTypesMegaConfig.GetAllLinkInfo(document);
+        Assert.Empty(config.SheathingConfigs);
+        config.HostTypes.Add(new HostObjectAttrbutesAndLayerInfo
+        {
+            Name = "Wall 200",
+            Layers = { new FrameLayerLink { LayerType = FrameLayerType.Siding, ConfigurationGuid = "p1" } }
+        });
+        config.AddNewSheathingConfig(new FrameConfigurationBase("OSB", "s1", ConfigurationType.NONE, 0, "OSB"));
+        config.AddNewSheathingConfig(new FrameConfigurationBase("Gypsum", "s2", ConfigurationType.NONE, 0, "Gypsum"));
+        config.AddNewPanelingConfig(new FrameConfigurationBase("Boards", "p1", ConfigurationType.NONE, 0, "Boards"));
+        config.Persist();
+
+        config = FrameHostTypesMegaConfig.GetAllLinkInfo(document);
+        config.RenameSheathingConfig("s1", "OSB 15");
+        config.RenamePanelingConfig("p1", "Boards 22");
+        config.DeleteSheathingConfig("s2");
+        config.Persist();
+
+        config = FrameHostTypesMegaConfig.GetAllLinkInfo(document);
+        Assert.Equal(new[] { "OSB 15" }, config.SheathingConfigs.Select(c => c.Name));
+        Assert.Equal(new[] { "Boards 22" }, config.GetConfigsFor(FrameLayerType.Siding).Select(c => c.Name));
+        Assert.Equal("p1", config.HostTypes[0].Layers[0].ConfigurationGuid);
+
+        // Deleting a linked configuration leaves its layers unlinked.
+        config.DeletePanelingConfig("p1");
+        config.Persist();
+        config = FrameHostTypesMegaConfig.GetAllLinkInfo(document);
+        Assert.Empty(config.PanelingConfigs);
+        Assert.Null(config.HostTypes[0].Layers[0].ConfigurationGuid);
+    }
+
+    [Fact]
+    public void Hiding_unused_tabs_leaves_the_nodes_of_other_layers_out()
+    {
+        var part = new PartConfigurationVM { Visibility = new PartConfigurationVM.VisibilitySettings(new PartLayerMetadata { LayerType = FrameLayerType.Siding }) };
+        var window = new PartOrSheathingConfigurationTreeWindowVM<PartConfigurationVM>(part);
+        Assert.Equal(3, window.GetVisibleNodes().Count());
+        part.HideUnusedTabs = true;
+        Assert.Equal(new[] { "PartSplit", "PartSidingTrimming" }, window.GetVisibleNodes().Select(n => n.TAG));
+
+        // An opening modification shows only the nodes of the modified layer.
+        var sheathing = new SheathingConfigurationVM();
+        sheathing.UpdateForOpeningModification(new ModifyOpeningPartLayerMetadata { LayerType = FrameLayerType.Sheathing, IsExterior = true });
+        Assert.True(sheathing.HideUnusedTabs);
+        Assert.Equal(new[] { "SheathingOuter", "SheathingCommon" }, sheathing.GetVisibleNodes().Select(n => n.TAG));
+    }
+}
