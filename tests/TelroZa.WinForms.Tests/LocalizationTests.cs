@@ -14,15 +14,15 @@ namespace TelroZa.WinForms.Tests
         [Fact]
         public void SetControlsText_GivesNestedControlsTheCaptionsOfTheirCodes()
         {
-            var label = new Label { Tag = "labelHideUnusedTabs", Text = "x" };
-            var unknown = new Button { Tag = "noSuchCode", Text = "keep" };
-            var untagged = new CheckBox { Text = "plain" };
-            var group = new GroupBox { Tag = "globalCaptionMarks" };
+            var label = new Label { Name = "labelHideUnusedTabs", Text = "x" };
+            var unknown = new Button { Name = "noSuchCode", Text = "keep" };
+            var untagged = new CheckBox { Name = "checkBoxPlain", Text = "plain" };
+            var group = new GroupBox { Name = "globalCaptionMarks" };
             var panel = new Panel();
             panel.Controls.Add(label);
             group.Controls.Add(panel);
             group.Controls.Add(unknown);
-            using var form = new CaptionForm { Tag = "globalCaptionPartSettingsForm" };
+            using var form = new CaptionForm { Name = "globalCaptionPartSettingsForm" };
             form.Controls.Add(group);
             form.Controls.Add(untagged);
 

@@ -39,16 +39,14 @@ namespace Ac.Mui
         }
 
         /// <summary>
-        /// Sets the Text of the container and of every nested control whose Tag holds a known ml code.
+        /// Sets the Text of the container and of every nested control whose Name is a known ml code
+        /// (designer names such as labelHideUnusedTabs).
         /// </summary>
         public static void SetControlsText(Control container)
         {
-            if (container.Tag is string mlCode)
-            {
-                string text = Find(container.GetType().Assembly, mlCode, null, false, false);
-                if (text != null)
-                    container.Text = text;
-            }
+            string text = Find(container.GetType().Assembly, container.Name, null, false, false);
+            if (text != null)
+                container.Text = text;
             foreach (Control child in container.Controls)
                 SetControlsText(child);
         }
