@@ -12,5 +12,8 @@ namespace TelroZa.ElementUtils
         /// </summary>
         public static List<Element> GetElementsOfCategoryClass(Document doc, Type type)
             => new FilteredElementCollector(doc).OfClass(type).ToList();
+
+        public static List<Element> GetElementTypesOfCategory(Document doc, BuiltInCategory category)
+            => new FilteredElementCollector(doc).OfCategory(category).WhereElementIsElementType().ToList();
     }
 }

@@ -4,7 +4,6 @@ using System.Linq;
 using TelroZa.ElementExtentions;
 using TelroZa.ElementUtils;
 using TelroZa.Revit.Extentions.InsertElements.ByCategory.RulesConfiguration;
-using TelroZa.Revit.MenuBuilder;
 using TelroZa.Utilities;
 using Autodesk.Revit.DB;
 

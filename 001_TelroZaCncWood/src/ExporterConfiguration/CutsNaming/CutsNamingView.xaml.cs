@@ -1,4 +1,3 @@
-using TelroZa.CncWood.Wpf.ParameterContext.CncWpf;
 using TelroZa.Wpf.Extensions;
 using System.Windows;
 using System.Windows.Controls;
@@ -16,6 +15,24 @@ namespace TelroZa.CncWood.ExporterConfiguration.CutsNaming
             // The XAML bindings use ElementName=uc, so they resolve against this control's own
             // properties rather than the DataContext.
             InitializeComponent();
+        }
+
+        public static readonly DependencyProperty SlopingCutNameUseEdgingSubStringProperty = DependencyProperty.Register(
+            nameof(SlopingCutNameUseEdgingSubString), typeof(bool), typeof(CutsNamingView), new PropertyMetadata(false));
+
+        public bool SlopingCutNameUseEdgingSubString
+        {
+            get => (bool)GetValue(SlopingCutNameUseEdgingSubStringProperty);
+            set => SetValue(SlopingCutNameUseEdgingSubStringProperty, value);
+        }
+
+        public static readonly DependencyProperty SlopingCutNameSuffixProperty = DependencyProperty.Register(
+            nameof(SlopingCutNameSuffix), typeof(string), typeof(CutsNamingView), new PropertyMetadata(""));
+
+        public string SlopingCutNameSuffix
+        {
+            get => (string)GetValue(SlopingCutNameSuffixProperty);
+            set => SetValue(SlopingCutNameSuffixProperty, value);
         }
 
     }

@@ -1,4 +1,3 @@
-using TelroZa.CncWood.Wpf.ParameterContext.CncWpf;
 using TelroZa.Wpf.Extensions;
 using System.Windows;
 using System.Windows.Controls;

@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using TelroZa.CncUtils.Model.FileNamimg.Providers;
 using TelroZa.Data4D;
-using TelroZa.GeometryUtilities.GeometryAnalyzer;
 using Autodesk.Revit.DB;
 
 namespace TelroZa.CncWood.Service.CncDataFormat;

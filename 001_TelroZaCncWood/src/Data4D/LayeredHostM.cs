@@ -1,0 +1,6 @@
+namespace TelroZa.Data4D
+{
+    public class LayeredHostM
+    {
+    }
+}

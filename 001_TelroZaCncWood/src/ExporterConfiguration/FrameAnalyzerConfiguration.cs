@@ -1,0 +1,6 @@
+namespace TelroZa.CncWood.ExporterConfiguration
+{
+    public class FrameAnalyzerConfiguration
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace TelroZa.GeometryAnalyzer.GeometryParsers.BrickParsers
+{
+    public interface IParsedBrick
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace TelroZa.GeometryAnalyzer.GeometryParsers.PartParsers
+{
+    public interface IParsedSheat
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace TelroZa.CncWood.Service.Frame
+{
+    public abstract class ExportedHostTypeSetter
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace TelroZa.CncWood.Service.Frame.LayeredFrame.Parsed
+{
+    public interface IParsedLayer
+    {
+    }
+}

@@ -1,0 +1,9 @@
+namespace TelroZa.Revit.Extentions.InsertElements.ByCategory.RulesConfiguration
+{
+    public enum HostType
+    {
+        Walls,
+        Floors,
+        Roofs
+    }
+}

@@ -1,0 +1,6 @@
+namespace TelroZa.CompoundStructureExtensions.Classes
+{
+    public class CompoundStructureLayerInfo
+    {
+    }
+}
