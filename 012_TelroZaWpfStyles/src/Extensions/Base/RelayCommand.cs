@@ -14,7 +14,7 @@ public class RelayCommand : ICommand
 
     public RelayCommand(Action<object> execute, Predicate<object> canExecute = null)
     {
-        _execute = execute ?? throw new ArgumentNullException(nameof(execute));
+        _execute = execute;
         _canExecute = canExecute;
     }
 
