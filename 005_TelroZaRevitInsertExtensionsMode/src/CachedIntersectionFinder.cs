@@ -1,11 +1,8 @@
 using TelroZa.Common;
-using TelroZa.CommonControls.Model;
-using TelroZa.Geometry.Extentions;
 using TelroZa.Revit.InsertExtensions.Model.Base;
 using TelroZa.Revit.InsertExtensions.Searching.ElementSearchers;
 using TelroZa.Revit.Extentions;
 using Autodesk.Revit.DB;
-using TelroZa.Revit.UnitUtilities;
 using System;
 using System.Collections.Generic;
 using System.Linq;
