@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 
-using TelroZa.CollectionExtensions;
 using TelroZa.Common.ValueProviders.Interfaces;
 using TelroZa.Common.ValueProviders.Implementations;
 using TelroZa.ElementExtentions;
