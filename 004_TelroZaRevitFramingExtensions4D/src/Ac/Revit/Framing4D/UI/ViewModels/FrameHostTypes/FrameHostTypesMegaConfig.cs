@@ -5,7 +5,6 @@ using System.Linq;
 using System.Xml.Serialization;
 using Autodesk.Revit.DB;
 using Autodesk.Revit.DB.ExtensibleStorage;
-using TelroZa.Revit.FramingExtensions4D.FrameHost.HostObjAttributes;
 using TelroZa.Revit.FramingExtensions4D.Frame.Layers;
 
 namespace Ac.Revit.Framing4D.UI.ViewModels.FrameHostTypes
@@ -82,13 +81,6 @@ namespace Ac.Revit.Framing4D.UI.ViewModels.FrameHostTypes
             builder.AddSimpleField(FieldName, typeof(string));
             return builder.Finish();
         }
-    }
-
-    /// <summary>A wall, floor or roof type with the links of its layers.</summary>
-    public class HostObjectAttrbutesAndLayerInfo : HostObjAttributesInfoBase
-    {
-        public string Name { get; set; }
-        public List<FrameLayerLink> Layers { get; set; } = new();
     }
 
     public class FrameLayerLink
