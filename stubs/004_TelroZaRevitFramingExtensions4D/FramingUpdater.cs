@@ -6,14 +6,9 @@ namespace TelroZa.Revit.FramingExtensions4D.Classes.Framing.Update
 {
     public class FramingUpdater
     {
-        private FramingUpdater(FramingHost host)
-        {
-            Host = host;
-        }
+        private FramingUpdater() { }
 
-        public FramingHost Host { get; }
-
-        public static FramingUpdater GetUpdaterForFrame(FramingHost host, TotalFrame frame) => new FramingUpdater(host);
+        public static FramingUpdater GetUpdaterForFrame(FramingHost host, TotalFrame frame) => new FramingUpdater();
 
         /// <summary>Regenerates the frame's members; true when the update failed.</summary>
         public bool Update(TotalFrame frame) => false;

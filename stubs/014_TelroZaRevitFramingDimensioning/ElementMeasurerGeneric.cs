@@ -32,11 +32,8 @@ namespace TelroZa.Revit.FramingDimensioning.BusinessLogic.Measure.ElementMeasure
         {
             var dimensions = new List<Dimension>();
             if (element.Location is not LocationCurve { Curve: Line line }) return dimensions;
-            var references = new ReferenceArray();
-            references.Append(new Reference(element));
-            references.Append(new Reference(element));
             view ??= _viewProvider?.Provide() ?? _uiDoc.ActiveView;
-            dimensions.Add(_uiDoc.Document.Create.NewDimension(view, line, references, Dimensioner.DimensionType));
+            dimensions.Add(_uiDoc.Document.Create.NewDimension(view, line, new ReferenceArray(), Dimensioner.DimensionType));
             return dimensions;
         }
     }

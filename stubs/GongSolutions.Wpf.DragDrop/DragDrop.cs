@@ -21,9 +21,7 @@ public static class DragDrop
     public static readonly DependencyProperty IsDropTargetProperty = DependencyProperty.RegisterAttached(
         "IsDropTarget", typeof(bool), typeof(DragDrop), new PropertyMetadata(false, OnIsDropTargetChanged));
 
-    public static bool GetIsDragSource(UIElement target) => (bool)target.GetValue(IsDragSourceProperty);
     public static void SetIsDragSource(UIElement target, bool value) => target.SetValue(IsDragSourceProperty, value);
-    public static bool GetIsDropTarget(UIElement target) => (bool)target.GetValue(IsDropTargetProperty);
     public static void SetIsDropTarget(UIElement target, bool value) => target.SetValue(IsDropTargetProperty, value);
 
     private static void OnIsDragSourceChanged(DependencyObject d, DependencyPropertyChangedEventArgs e)

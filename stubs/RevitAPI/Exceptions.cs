@@ -13,8 +13,4 @@ namespace Autodesk.Revit.Exceptions
     {
         public ArgumentsInconsistentException(string message) : base(message) { }
     }
-    public class InvalidOperationException : ApplicationException
-    {
-        public InvalidOperationException(string message) : base(message) { }
-    }
 }

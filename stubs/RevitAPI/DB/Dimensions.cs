@@ -1,15 +1,8 @@
 // Stand-in for the host's API (Revit): dimensions, dimension types, tags, reference arrays and the
 // document's creation of dimensions.
-using System.Collections.Generic;
-
 namespace Autodesk.Revit.DB
 {
-    public partial class ReferenceArray
-    {
-        private readonly List<Reference> _references = new();
-        public void Append(Reference reference) => _references.Add(reference);
-        public int Size => _references.Count;
-    }
+    public partial class ReferenceArray { }
 
     public partial class DimensionType : ElementType
     {
@@ -18,13 +11,12 @@ namespace Autodesk.Revit.DB
 
     public partial class Dimension : Element
     {
-        internal Dimension(Document document, View view, Line curve, ReferenceArray references) : base(document, BuiltInCategory.OST_Dimensions)
+        internal Dimension(Document document, View view, Line curve) : base(document, BuiltInCategory.OST_Dimensions)
         {
-            View = view; Curve = curve; References = references;
+            View = view; Curve = curve;
         }
         public View View { get; }
         public Curve Curve { get; }
-        public ReferenceArray References { get; }
         public DimensionType DimensionType
         {
             get => Document.GetElement(GetTypeId()) as DimensionType;
@@ -53,6 +45,6 @@ namespace Autodesk.Revit.Creation
         internal Document(DB.Document document) { _document = document; }
 
         public Dimension NewDimension(View view, Line line, ReferenceArray references, DimensionType dimensionType)
-            => new Dimension(_document, view, line, references) { DimensionType = dimensionType };
+            => new Dimension(_document, view, line) { DimensionType = dimensionType };
     }
 }

@@ -12,7 +12,6 @@ namespace Autodesk.Revit.DB
         OST_Walls = -2000011,
         OST_Floors = -2000032,
         OST_Roofs = -2000035,
-        OST_Doors = -2000023,
         OST_Windows = -2000014,
         OST_GenericModel = -2000151,
         OST_StructuralFraming = -2001320,
@@ -29,21 +28,17 @@ namespace Autodesk.Revit.DB
 
     public enum StorageType { None, Integer, Double, String, ElementId }
 
-    public partial class ElementId : IEquatable<ElementId>, IComparable<ElementId>
+    public partial class ElementId : IEquatable<ElementId>
     {
         public static ElementId InvalidElementId => new ElementId(-1L);
 
         public ElementId(long id) { Value = id; }
-        public ElementId(int id) : this((long)id) { }
-        public ElementId(BuiltInCategory category) : this((long)category) { }
 
         public long Value { get; }
-        public int IntegerValue => (int)Value;
 
         public bool Equals(ElementId other) => other is not null && other.Value == Value;
         public override bool Equals(object obj) => Equals(obj as ElementId);
         public override int GetHashCode() => Value.GetHashCode();
-        public int CompareTo(ElementId other) => Value.CompareTo(other.Value);
         public static bool operator ==(ElementId a, ElementId b) => a is null ? b is null : a.Equals(b);
         public static bool operator !=(ElementId a, ElementId b) => !(a == b);
         public override string ToString() => Value.ToString();
@@ -51,40 +46,20 @@ namespace Autodesk.Revit.DB
 
     public partial class Category
     {
-        public Category(BuiltInCategory builtInCategory, string name = null)
+        public Category(BuiltInCategory builtInCategory)
         {
             BuiltInCategory = builtInCategory;
-            Id = new ElementId(builtInCategory);
-            Name = name ?? builtInCategory.ToString().Replace("OST_", "");
         }
-        public ElementId Id { get; }
-        public string Name { get; }
         public BuiltInCategory BuiltInCategory { get; }
-        public static Category GetCategory(Document document, BuiltInCategory category) => new Category(category);
-    }
-
-    public partial class Definition
-    {
-        public Definition(string name) { Name = name; }
-        public string Name { get; }
     }
 
     public partial class Parameter
     {
         private object _value;
 
-        public Parameter(Element element, string name, StorageType storageType)
-        {
-            Element = element;
-            Definition = new Definition(name);
-            StorageType = storageType;
-        }
+        internal Parameter(StorageType storageType) { StorageType = storageType; }
 
-        public Element Element { get; }
-        public Definition Definition { get; }
         public StorageType StorageType { get; }
-        public bool IsReadOnly { get; set; }
-        public bool HasValue => _value != null;
 
         public string AsString() => _value as string;
         public int AsInteger() => _value is int i ? i : 0;
@@ -95,11 +70,10 @@ namespace Autodesk.Revit.DB
         public bool Set(string value) => SetValue(StorageType.String, value);
         public bool Set(int value) => SetValue(StorageType.Integer, value);
         public bool Set(double value) => SetValue(StorageType.Double, value);
-        public bool Set(ElementId value) => SetValue(StorageType.ElementId, value);
 
         private bool SetValue(StorageType type, object value)
         {
-            if (IsReadOnly || type != StorageType) return false;
+            if (type != StorageType) return false;
             _value = value;
             return true;
         }
@@ -117,28 +91,27 @@ namespace Autodesk.Revit.DB
             UniqueId = Guid.NewGuid().ToString();
             if (category != BuiltInCategory.INVALID)
                 Category = new Category(category);
-            Id = document?.Register(this) ?? ElementId.InvalidElementId;
+            Id = document.Register(this);
         }
 
         public Document Document { get; }
         public ElementId Id { get; }
         public string UniqueId { get; }
-        public virtual string Name { get; set; } = "";
-        public Category Category { get; set; }
-        public virtual Location Location { get; set; }
-        public bool IsValidObject => Document != null && Document.GetElement(Id) == this;
+        public string Name { get; set; } = "";
+        public Category Category { get; }
+        public Location Location { get; set; }
+        public bool IsValidObject => Document.GetElement(Id) == this;
 
         public ElementId GetTypeId() => _typeId;
         public ElementId ChangeTypeId(ElementId typeId) { _typeId = typeId; return Id; }
 
-        public IEnumerable<Parameter> Parameters => _parameters.Values;
         public Parameter LookupParameter(string name) => _parameters.TryGetValue(name, out var p) ? p : null;
 
         /// <summary>Stand-in's way of giving an element a named parameter.</summary>
         public Parameter AddParameter(string name, StorageType storageType)
-            => _parameters[name] = new Parameter(this, name, storageType);
+            => _parameters[name] = new Parameter(storageType);
 
-        public virtual BoundingBoxXYZ get_BoundingBox(View view) => BoundingBox;
+        public BoundingBoxXYZ get_BoundingBox(View view) => BoundingBox;
         /// <summary>Stand-in's bounding box, set by whoever builds the element.</summary>
         public BoundingBoxXYZ BoundingBox { get; set; }
     }
@@ -147,7 +120,6 @@ namespace Autodesk.Revit.DB
     {
         public XYZ Min { get; set; } = XYZ.Zero;
         public XYZ Max { get; set; } = XYZ.Zero;
-        public Transform Transform { get; set; } = Transform.Identity;
     }
 
     public partial class ElementType : Element
@@ -164,24 +136,12 @@ namespace Autodesk.Revit.DB
         public Curve Curve { get; set; }
     }
 
-    public partial class LocationPoint : Location
-    {
-        public LocationPoint(XYZ point) { Point = point; }
-        public XYZ Point { get; set; }
-        public double Rotation { get; set; }
-    }
-
-    public partial class HostObject : Element
-    {
-        public HostObject(Document document, BuiltInCategory category) : base(document, category) { }
-    }
-
     public partial class HostObjAttributes : ElementType
     {
         public HostObjAttributes(Document document, BuiltInCategory category) : base(document, category) { }
     }
 
-    public partial class Wall : HostObject
+    public partial class Wall : Element
     {
         public Wall(Document document) : base(document, BuiltInCategory.OST_Walls) { }
         public WallType WallType => Document.GetElement(GetTypeId()) as WallType;
@@ -192,7 +152,7 @@ namespace Autodesk.Revit.DB
         public WallType(Document document) : base(document, BuiltInCategory.OST_Walls) { }
     }
 
-    public partial class Floor : HostObject
+    public partial class Floor : Element
     {
         public Floor(Document document) : base(document, BuiltInCategory.OST_Floors) { }
     }
@@ -202,24 +162,19 @@ namespace Autodesk.Revit.DB
         public FloorType(Document document) : base(document, BuiltInCategory.OST_Floors) { }
     }
 
-    public partial class RoofBase : HostObject
+    public partial class RoofBase : Element
     {
         public RoofBase(Document document) : base(document, BuiltInCategory.OST_Roofs) { }
     }
 
-    public partial class RoofType : HostObjAttributes
-    {
-        public RoofType(Document document) : base(document, BuiltInCategory.OST_Roofs) { }
-    }
-
     public partial class Family : Element
     {
-        public Family(Document document, BuiltInCategory category = BuiltInCategory.INVALID) : base(document, category) { }
+        public Family(Document document) : base(document) { }
     }
 
     public partial class FamilySymbol : ElementType
     {
-        public FamilySymbol(Document document, Family family, BuiltInCategory category = BuiltInCategory.INVALID) : base(document, category)
+        public FamilySymbol(Document document, Family family) : base(document)
         {
             Family = family;
             FamilyName = family?.Name ?? "";
@@ -235,7 +190,7 @@ namespace Autodesk.Revit.DB
             Symbol = symbol;
             if (symbol != null) ChangeTypeId(symbol.Id);
         }
-        public FamilySymbol Symbol { get; set; }
+        public FamilySymbol Symbol { get; }
         public Element Host { get; set; }
     }
 
@@ -261,9 +216,7 @@ namespace Autodesk.Revit.DB
             ProjectInformation = new ProjectInfo(this);
         }
 
-        public string Title { get; set; }
-        public string PathName { get; set; } = "";
-        public bool IsFamilyDocument { get; set; }
+        public string Title { get; }
         public ProjectInfo ProjectInformation { get; }
         public View ActiveView { get; set; }
 
@@ -277,18 +230,13 @@ namespace Autodesk.Revit.DB
         internal IEnumerable<Element> AllElements => _elements.Values;
 
         public Element GetElement(ElementId id) => id != null && _elements.TryGetValue(id, out var e) ? e : null;
-        public Element GetElement(string uniqueId) => _elements.Values.FirstOrDefault(e => e.UniqueId == uniqueId);
         public Element GetElement(Reference reference) => reference == null ? null : GetElement(reference.ElementId);
-
-        public ICollection<ElementId> Delete(ElementId id) => _elements.Remove(id) ? new List<ElementId> { id } : new List<ElementId>();
-        public void Regenerate() { }
     }
 
     public partial class Reference
     {
         public Reference(Element element) { ElementId = element.Id; }
         public ElementId ElementId { get; }
-        public XYZ GlobalPoint { get; set; }
     }
 
     public partial class FilteredElementCollector : IEnumerable<Element>
@@ -296,39 +244,24 @@ namespace Autodesk.Revit.DB
         private IEnumerable<Element> _elements;
 
         public FilteredElementCollector(Document document) { _elements = document.AllElements.ToList(); }
-        public FilteredElementCollector(Document document, ElementId viewId) : this(document) { }
 
         private FilteredElementCollector Where(Func<Element, bool> predicate) { _elements = _elements.Where(predicate).ToList(); return this; }
 
         public FilteredElementCollector OfClass(Type type) => Where(type.IsInstanceOfType);
         public FilteredElementCollector OfCategory(BuiltInCategory category) => Where(e => e.Category?.BuiltInCategory == category);
-        public FilteredElementCollector OfCategoryId(ElementId categoryId) => Where(e => e.Category?.Id == categoryId);
         public FilteredElementCollector WhereElementIsElementType() => Where(e => e is ElementType);
         public FilteredElementCollector WhereElementIsNotElementType() => Where(e => e is not ElementType);
-
-        public IList<Element> ToElements() => _elements.ToList();
-        public ICollection<ElementId> ToElementIds() => _elements.Select(e => e.Id).ToList();
-        public Element FirstElement() => _elements.FirstOrDefault();
-        public int GetElementCount() => _elements.Count();
 
         public IEnumerator<Element> GetEnumerator() => _elements.GetEnumerator();
         System.Collections.IEnumerator System.Collections.IEnumerable.GetEnumerator() => GetEnumerator();
     }
 
-    public enum TransactionStatus { Uninitialized, Started, RolledBack, Committed, Pending, Error, Proceed }
-
     /// <summary>Transactions just run: changes are applied at once and never undone.</summary>
     public partial class Transaction : IDisposable
     {
-        private TransactionStatus _status = TransactionStatus.Uninitialized;
-        public Transaction(Document document, string name = "") { Document = document; Name = name; }
-        public Document Document { get; }
-        public string Name { get; }
-        public TransactionStatus Start() => _status = TransactionStatus.Started;
-        public TransactionStatus Commit() => _status = TransactionStatus.Committed;
-        public TransactionStatus RollBack() => _status = TransactionStatus.RolledBack;
-        public TransactionStatus GetStatus() => _status;
-        public bool HasStarted() => _status == TransactionStatus.Started;
+        public Transaction(Document document, string name) { }
+        public void Start() { }
+        public void Commit() { }
         public void Dispose() { }
     }
 }

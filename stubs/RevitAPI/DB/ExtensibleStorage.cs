@@ -7,9 +7,9 @@ using System.Linq;
 
 namespace Autodesk.Revit.DB.ExtensibleStorage
 {
-    public enum AccessLevel { Public, Vendor, Application }
+    public enum AccessLevel { Public }
 
-    public enum ContainerType { Simple, Array, Map }
+    public enum ContainerType { Simple, Map }
 
     public partial class Field
     {
@@ -91,7 +91,6 @@ namespace Autodesk.Revit.DB.ExtensibleStorage
         internal List<Field> Fields { get; } = new();
 
         public static Schema Lookup(Guid guid) => Registry.TryGetValue(guid, out var s) ? s : null;
-        public IList<Field> ListFields() => Fields.ToList();
         public Field GetField(string name) => Fields.FirstOrDefault(f => f.FieldName == name);
     }
 
@@ -100,7 +99,7 @@ namespace Autodesk.Revit.DB.ExtensibleStorage
     {
         private readonly Dictionary<string, object> _values = new();
 
-        public Entity() { }
+        internal Entity() { }
         public Entity(Schema schema) { Schema = schema; }
         internal Entity(Entity source) : this(source.Schema)
         {
@@ -108,11 +107,10 @@ namespace Autodesk.Revit.DB.ExtensibleStorage
         }
 
         public Schema Schema { get; }
-        public Guid SchemaGUID => Schema?.GUID ?? Guid.Empty;
         public bool IsValid() => Schema != null;
 
         public T Get<T>(string fieldName) => Get<T>(FieldOf(fieldName));
-        public T Get<T>(Field field)
+        private T Get<T>(Field field)
         {
             Check<T>(field);
             if (_values.TryGetValue(field.FieldName, out var value))
@@ -124,7 +122,7 @@ namespace Autodesk.Revit.DB.ExtensibleStorage
         }
 
         public void Set<T>(string fieldName, T value) => Set(FieldOf(fieldName), value);
-        public void Set<T>(Field field, T value)
+        private void Set<T>(Field field, T value)
         {
             Check<T>(field);
             _values[field.FieldName] = field.ContainerType == ContainerType.Map ? CopyMap(field, value) : value;
@@ -167,7 +165,7 @@ namespace Autodesk.Revit.DB
         public void SetEntity(Entity entity)
         {
             if (!entity.IsValid()) throw new ArgumentException("The entity is not valid.");
-            _entities[entity.SchemaGUID] = new Entity(entity);
+            _entities[entity.Schema.GUID] = new Entity(entity);
         }
     }
 }

@@ -6,9 +6,9 @@ using System.Linq;
 
 namespace Autodesk.Revit.DB
 {
-    public enum FailureProcessingResult { Continue, ProceedWithRollBack, ProceedWithCommit, WaitForUserInput }
+    public enum FailureProcessingResult { Continue, ProceedWithRollBack }
 
-    public enum FailureResolutionType { Invalid, Default, DeleteElements, FixElements, SetValue }
+    public enum FailureResolutionType { Default, DeleteElements, FixElements }
 
     public interface IFailuresPreprocessor
     {

@@ -3,7 +3,7 @@ namespace Autodesk.Revit.DB
 {
     public enum FamilyPlacementType { Invalid, OneLevelBased, WorkPlaneBased, CurveBased }
 
-    public enum PartType { Undefined, Normal, Elbow, Tee, Cross, Transition, Cap }
+    public enum PartType { Undefined, Elbow, Tee, Cross, Transition }
 
     public partial class Family
     {

@@ -26,75 +26,55 @@ namespace Autodesk.Revit.DB
         public static XYZ operator -(XYZ a, XYZ b) => new XYZ(a.X - b.X, a.Y - b.Y, a.Z - b.Z);
         public static XYZ operator -(XYZ a) => new XYZ(-a.X, -a.Y, -a.Z);
         public static XYZ operator *(XYZ a, double d) => new XYZ(a.X * d, a.Y * d, a.Z * d);
-        public static XYZ operator *(double d, XYZ a) => a * d;
         public static XYZ operator /(XYZ a, double d) => new XYZ(a.X / d, a.Y / d, a.Z / d);
 
-        public XYZ Add(XYZ other) => this + other;
-        public XYZ Subtract(XYZ other) => this - other;
-        public XYZ Multiply(double d) => this * d;
-        public XYZ Divide(double d) => this / d;
         public XYZ Negate() => -this;
         public double DotProduct(XYZ other) => X * other.X + Y * other.Y + Z * other.Z;
         public XYZ CrossProduct(XYZ o) => new XYZ(Y * o.Z - Z * o.Y, Z * o.X - X * o.Z, X * o.Y - Y * o.X);
         public double GetLength() => Math.Sqrt(DotProduct(this));
         public double DistanceTo(XYZ other) => (this - other).GetLength();
         public bool IsZeroLength() => GetLength() < Tolerance;
-        public bool IsUnitLength() => Math.Abs(GetLength() - 1) < Tolerance;
         public XYZ Normalize() => IsZeroLength() ? Zero : this / GetLength();
-        public double AngleTo(XYZ other) => Math.Acos(Math.Max(-1, Math.Min(1, Normalize().DotProduct(other.Normalize()))));
-        public bool IsAlmostEqualTo(XYZ other) => IsAlmostEqualTo(other, Tolerance);
-        public bool IsAlmostEqualTo(XYZ other, double tolerance) => other != null && DistanceTo(other) <= tolerance;
+        public bool IsAlmostEqualTo(XYZ other) => other != null && DistanceTo(other) <= Tolerance;
 
         public override string ToString() => string.Format(CultureInfo.InvariantCulture, "({0:F9}, {1:F9}, {2:F9})", X, Y, Z);
     }
 
-    public abstract partial class Curve : GeometryObject
+    public abstract partial class Curve
     {
         public abstract XYZ GetEndPoint(int index);
-        public virtual bool IsBound => true;
         public double Length => GetEndPoint(0).DistanceTo(GetEndPoint(1));
         public abstract Curve CreateTransformed(Transform transform);
     }
-
-    public partial class GeometryObject { }
 
     public partial class Line : Curve
     {
         private readonly XYZ _start;
         private readonly XYZ _end;
-        private readonly bool _bound;
 
-        private Line(XYZ start, XYZ end, bool bound) { _start = start; _end = end; _bound = bound; }
+        private Line(XYZ start, XYZ end) { _start = start; _end = end; }
 
         public static Line CreateBound(XYZ start, XYZ end)
         {
             if (start.IsAlmostEqualTo(end))
                 throw new Exceptions.ArgumentsInconsistentException("Curve length is too small.");
-            return new Line(start, end, true);
+            return new Line(start, end);
         }
 
-        public static Line CreateUnbound(XYZ origin, XYZ direction) => new Line(origin, origin + direction.Normalize(), false);
-
-        public override bool IsBound => _bound;
         public XYZ Origin => _start;
         public XYZ Direction => (_end - _start).Normalize();
         public override XYZ GetEndPoint(int index)
         {
-            if (!_bound) throw new Exceptions.InvalidOperationException("The curve is unbound.");
             if (index != 0 && index != 1) throw new ArgumentOutOfRangeException(nameof(index));
             return index == 0 ? _start : _end;
         }
 
         public override Curve CreateTransformed(Transform transform)
-            => new Line(transform.OfPoint(_start), transform.OfPoint(_end), _bound);
+            => new Line(transform.OfPoint(_start), transform.OfPoint(_end));
     }
 
     public partial class Transform
     {
-        public Transform(Transform source)
-        {
-            Origin = source.Origin; BasisX = source.BasisX; BasisY = source.BasisY; BasisZ = source.BasisZ;
-        }
         private Transform() { }
 
         public static Transform Identity => new Transform { Origin = XYZ.Zero, BasisX = XYZ.BasisX, BasisY = XYZ.BasisY, BasisZ = XYZ.BasisZ };

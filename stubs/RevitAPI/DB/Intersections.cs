@@ -14,23 +14,21 @@ namespace Autodesk.Revit.DB
     {
         private readonly List<IntersectionResult> _results = new();
         internal IntersectionResultArray(params IntersectionResult[] results) { _results.AddRange(results); }
-        public int Size => _results.Count;
         public IntersectionResult get_Item(int index) => _results[index];
     }
 
     /// <summary>Only named in signatures so far; the stand-in holds no plane data.</summary>
-    public partial class Plane : GeometryObject { }
+    public partial class Plane { }
 
     public abstract partial class Curve
     {
-        /// <summary>Lines (bound or not) crossing at one point give Overlap and that point; all else, parallel
-        /// lines included, gives Disjoint.</summary>
+        /// <summary>Lines crossing at one point give Overlap and that point; all else, parallel lines
+        /// included, gives Disjoint.</summary>
         public SetComparisonResult Intersect(Curve curve, out IntersectionResultArray resultArray)
         {
             resultArray = null;
             Line a = (Line)this, b = (Line)curve;
-            XYZ da = a.IsBound ? a.GetEndPoint(1) - a.Origin : a.Direction;
-            XYZ db = b.IsBound ? b.GetEndPoint(1) - b.Origin : b.Direction;
+            XYZ da = a.GetEndPoint(1) - a.Origin, db = b.GetEndPoint(1) - b.Origin;
             XYZ r = a.Origin - b.Origin;
             double aa = da.DotProduct(da), ab = da.DotProduct(db), bb = db.DotProduct(db);
             double ar = da.DotProduct(r), br = db.DotProduct(r);
@@ -38,7 +36,7 @@ namespace Autodesk.Revit.DB
             if (denominator <= XYZ.Tolerance * aa * bb)
                 return SetComparisonResult.Disjoint;
             double s = (ab * br - ar * bb) / denominator, t = (aa * br - ab * ar) / denominator;
-            if (!OnCurve(a, s) || !OnCurve(b, t))
+            if (!OnCurve(s) || !OnCurve(t))
                 return SetComparisonResult.Disjoint;
             XYZ point = a.Origin + da * s;
             if (!point.IsAlmostEqualTo(b.Origin + db * t))
@@ -47,7 +45,6 @@ namespace Autodesk.Revit.DB
             return SetComparisonResult.Overlap;
         }
 
-        private static bool OnCurve(Line line, double parameter)
-            => !line.IsBound || (parameter >= -XYZ.Tolerance && parameter <= 1 + XYZ.Tolerance);
+        private static bool OnCurve(double parameter) => parameter >= -XYZ.Tolerance && parameter <= 1 + XYZ.Tolerance;
     }
 }
