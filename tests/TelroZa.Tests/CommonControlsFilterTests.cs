@@ -39,7 +39,7 @@ public class CommonControlsFilterTests
         };
 
         var filter = RecursiveFilteringRulesConverterToFilter<Element, string>.ConstructRecursiveFilter(
-            model, AvailableParameterFilters.ForElements());
+            model, new() { new ParameterValueFilter() });
 
         Assert.Equal(new[] { "A2L1", "A2L2" }, Elements(new Document()).Where(filter.Pass).Select(e => e.Name));
     }
@@ -50,7 +50,7 @@ public class CommonControlsFilterTests
         var model = new RecursiveFilterSetModel { Filters = null };
 
         var filter = RecursiveFilteringRulesConverterToFilter<Element, string>.ConstructRecursiveFilter(
-            model, AvailableParameterFilters.ForElements());
+            model, new() { new ParameterValueFilter() });
 
         Assert.Equal(5, Elements(new Document()).Count(filter.Pass));
     }

@@ -32,7 +32,7 @@ public class PartOrSheathingConfigurationTests
 
         var info = Assert.Single(PartOrSheathingConfigurationVmRepository<SheathingConfigurationVM>.GetRepository().GetConfigBaseInfo());
         Assert.Equal((config.GUID, "OSB 12"), (info.GUID, info.ConfigurationName));
-        Assert.True(repository.Get(config.GUID).HideUnusedTabs);
+        Assert.True(repository.GetAll().Find(x => x.GUID == config.GUID).HideUnusedTabs);
 
         repository.Delete(config.GUID);
         Assert.Empty(repository.GetConfigBaseInfo());

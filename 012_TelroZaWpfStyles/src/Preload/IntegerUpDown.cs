@@ -1,8 +1,6 @@
-using System.Windows.Controls;
-
 namespace Ac.WpfControls
 {
-    public class IntegerUpDown : Control
+    public class IntegerUpDown
     {
     }
 }

@@ -12,7 +12,7 @@ public class RelayCommand : ICommand
     private readonly Action<object> _execute;
     private readonly Predicate<object> _canExecute;
 
-    public RelayCommand(Action<object> execute, Predicate<object> canExecute = null)
+    public RelayCommand(Action<object> execute, Predicate<object> canExecute)
     {
         _execute = execute;
         _canExecute = canExecute;
@@ -20,7 +20,7 @@ public class RelayCommand : ICommand
 
     public event EventHandler CanExecuteChanged;
 
-    public bool CanExecute(object parameter) => _canExecute == null || _canExecute(parameter);
+    public bool CanExecute(object parameter) => _canExecute(parameter);
 
     public void Execute(object parameter) => _execute(parameter);
 

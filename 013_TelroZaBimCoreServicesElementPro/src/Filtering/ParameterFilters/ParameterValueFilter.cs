@@ -1,19 +1,10 @@
 using System;
-using System.Collections.Generic;
 using System.Globalization;
 using Autodesk.Revit.DB;
 using TelroZa.Common.Filtering.Interfaces;
 
 namespace TelroZa.BimCore.Filtering.ParameterFilters
 {
-    /// <summary>
-    /// The filters offered for Revit elements.
-    /// </summary>
-    public static class AvailableParameterFilters
-    {
-        public static List<IFilterBy<Element, string, object>> ForElements() => new() { new ParameterValueFilter() };
-    }
-
     /// <summary>
     /// Passes elements whose named parameter holds the value.
     /// </summary>

@@ -32,8 +32,6 @@ namespace TelroZa.Repository.Repositories.Implementations
 
         public List<IXmlConfiguration> GetConfigBaseInfo() => GetAll().Cast<IXmlConfiguration>().ToList();
 
-        public T Get(string guid) => GetAll().Find(x => x.GUID == guid);
-
         /// <summary>A configuration without a GUID gets a new one.</summary>
         public void Save(T configuration)
         {
