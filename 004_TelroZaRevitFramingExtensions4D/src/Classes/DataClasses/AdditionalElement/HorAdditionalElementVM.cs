@@ -12,16 +12,10 @@ namespace TelroZa.Revit.FramingExtensions4D.Classes.DataClasses.AdditionalElemen
             ConfigurationType configurationType, TotalFrame frame)
         {
             Settings = settings;
-            TypesFilter = typesFilter;
             EnableFormulas = enableFormulas;
-            ConfigurationType = configurationType;
-            Frame = frame;
         }
 
         public AdditionalElementCreateData Settings { get; }
-        public TypesFilter TypesFilter { get; }
         public bool EnableFormulas { get; }
-        public ConfigurationType ConfigurationType { get; }
-        public TotalFrame Frame { get; }
     }
 }

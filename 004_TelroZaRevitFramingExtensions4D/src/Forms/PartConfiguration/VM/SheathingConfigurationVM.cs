@@ -15,7 +15,7 @@ namespace TelroZa.Revit.FramingExtensions4D.Forms.PartConfiguration.VM
     /// A sheathing configuration edited in the tree configuration window: the inner tabs are used
     /// for interior layers, the outer ones for exterior layers.
     /// </summary>
-    public partial class SheathingConfigurationVM : PartOrSheathingConfigurationVmBase, IXmlConfigurationWithPersistance<SheathingConfigurationVM>
+    public class SheathingConfigurationVM : PartOrSheathingConfigurationVmBase, IXmlConfigurationWithPersistance<SheathingConfigurationVM>
     {
         protected override List<TreeViewNodeProvider> CreateNodes() => new()
         {

@@ -6,8 +6,6 @@ namespace TelroZa.Revit.FramingExtensions4D.Classes.DataClasses.DefaultConfig.Co
     {
         [Description("None")]
         NONE,
-        WALL,
         FLOOR,
-        ROOF,
     }
 }

@@ -1,5 +1,5 @@
 using System;
-using System.ComponentModel;
+using TelroZa.Revit.FramingExtensions4D.Forms.SmartAssemblies.BaseUI;
 
 namespace TelroZa.Revit.FramingExtensions4D.Forms.FramingDimensioning.UI.Base;
 
@@ -7,16 +7,9 @@ namespace TelroZa.Revit.FramingExtensions4D.Forms.FramingDimensioning.UI.Base;
 /// Base of the dimensioning view models: property notification, and Close, which the view
 /// answers by closing with the given dialog result.
 /// </summary>
-public class ViewModelBaseForDetails : INotifyPropertyChanged
+public class ViewModelBaseForDetails : ObservableObject
 {
-    public event PropertyChangedEventHandler PropertyChanged;
-
     public event Action<bool> Close;
-
-    protected void OnPropertyChanged(string propertyName)
-    {
-        PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(propertyName));
-    }
 
     public void CloseView(bool result)
     {

@@ -4,23 +4,10 @@ namespace TelroZa.Revit.FramingExtensions4D.Forms.FramingDimensioning.UI.ViewMod
 
 public class DimensionConfigurationMainViewModel : ViewModelBaseForDetails
 {
-    private bool _isLoaded;
-
     /// <summary>
-    /// False until the window has loaded, so the view can hold back its content until then.
+    /// Called by the view once its window has loaded.
     /// </summary>
-    public bool IsLoaded
-    {
-        get => _isLoaded;
-        private set
-        {
-            _isLoaded = value;
-            OnPropertyChanged(nameof(IsLoaded));
-        }
-    }
-
     public void Load()
     {
-        IsLoaded = true;
     }
 }
