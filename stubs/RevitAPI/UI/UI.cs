@@ -60,6 +60,7 @@ namespace Autodesk.Revit.UI.Selection
             throw new Exceptions.OperationCanceledException();
         }
 
+        /// <summary>The stand-in shows no selection, so there is nothing to highlight.</summary>
         public void SetElementIds(ICollection<ElementId> elementIds) { }
     }
 }

@@ -2,6 +2,7 @@ using Autodesk.Revit.DB;
 
 using System;
 using System.Collections.Generic;
+using TelroZa.Utilities;
 
 namespace TelroZa.Revit.FramingDimensioning.BusinessLogic.Comparers.Equality;
 
@@ -20,7 +21,7 @@ public class ParallelVectorEqualityComparer : IEqualityComparer<XYZ>
     {
         // Both senses of a direction hash as the one whose first non-zero coordinate is positive.
         XYZ d = v.Normalize();
-        double first = Math.Abs(d.X) > XYZ.Tolerance ? d.X : Math.Abs(d.Y) > XYZ.Tolerance ? d.Y : d.Z;
+        double first = Math.Abs(d.X) > DoubleUtilities.Tolerance ? d.X : Math.Abs(d.Y) > DoubleUtilities.Tolerance ? d.Y : d.Z;
         if (first < 0) d = d.Negate();
         return HashCode.Combine(Math.Round(d.X, 6), Math.Round(d.Y, 6), Math.Round(d.Z, 6));
     }
