@@ -57,7 +57,8 @@ namespace Microsoft.Xaml.Behaviors
         {
             EventInfo info = source.GetType().GetEvent(EventName)
                 ?? throw new ArgumentException($"{source.GetType().Name} has no event {EventName}.");
-            info.AddEventHandler(source, Delegate.CreateDelegate(info.EventHandlerType, this, nameof(OnEvent)));
+            info.AddEventHandler(source, Delegate.CreateDelegate(info.EventHandlerType, this,
+                typeof(EventTrigger).GetMethod(nameof(OnEvent), BindingFlags.NonPublic | BindingFlags.Instance)));
         }
 
         private void OnEvent(object sender, EventArgs e)

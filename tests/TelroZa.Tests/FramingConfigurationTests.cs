@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Linq;
 using System.ComponentModel;
 using System.Reflection;
 using Ac.Revit.Framing4D.UI.ViewModels;
@@ -8,6 +9,7 @@ using TelroZa.Revit.FramingExtensions4D.Classes.CNC.ExportConfig;
 using TelroZa.Revit.FramingExtensions4D.Classes.CNC.MarkingConfig.NamingItem.CNCItems;
 using TelroZa.Revit.FramingExtensions4D.Classes.DataClasses;
 using TelroZa.Revit.FramingExtensions4D.Classes.DataClasses.DefaultConfig.Config;
+using TelroZa.Revit.FramingExtensions4D.Forms.SmartDetails.Controllers;
 using TelroZa.Revit.FramingExtensions4D.Forms.SmartDetails.Model;
 using TelroZa.Revit.FramingExtensions4D.Forms.SmartDetails.Model.Configurations;
 using Xunit;
@@ -99,6 +101,19 @@ public class FramingConfigurationTests
         var bare = new SmartDetailHost(new ElementOrLinkedElement { Instance = new Wall(doc) }, info, doc);
         bare.Refresh();
         Assert.Null(bare.HostInfo);
+    }
+
+    [Fact]
+    public void Smart_detail_type_lists_give_the_family_types_of_the_categories_by_name()
+    {
+        var doc = new Document();
+        var family = new Family(doc) { Name = "Elbow" };
+        new FamilySymbol(doc, family, BuiltInCategory.OST_DuctFitting) { Name = "B" };
+        new FamilySymbol(doc, family, BuiltInCategory.OST_DuctFitting) { Name = "A" };
+        new FamilySymbol(doc, family, BuiltInCategory.OST_PipeFitting) { Name = "C" };
+
+        var types = SmartDetailsCacheController.GetNonFilteredElementsByCategory(doc, new[] { BuiltInCategory.OST_DuctFitting }, false);
+        Assert.Equal(new[] { "Elbow: A", "Elbow: B" }, types.Select(t => t.Name));
     }
 
     [Fact]

@@ -29,6 +29,8 @@ public class FramingDimensioningTests
         var groups = lines.GroupBy(l => l, new ParallelLinesDirectionEqualityComparer()).Select(g => g.Count()).ToList();
 
         Assert.Equal(new[] { 3, 1 }, groups);
+        var nearAxis = new[] { L(0, 0, 0, 1.4e-8, -10, 0), L(0, 0, 0, -0.5e-8, 10, 0) };
+        Assert.Single(nearAxis.GroupBy(l => l, new ParallelLinesDirectionEqualityComparer()));
     }
 
     [Fact]

@@ -67,9 +67,13 @@ public class FramingModelTests
         main.LayerInfo.IsCoreLayer = true;
         main.PersistOn(host, 1);
         var frame = StudsAndPlate(doc, 5);
+        var inPlace = Beam(doc, StudType.Stud, 7, 0, 7, 8);
+        inPlace.IsBuildInPlace = true;
+        frame.Members.Add(inPlace);
+        ((VerticalFreeNogingInfo)frame.VerticalFreeNoggingManager.Settings.Settings).Settings.OpeningSettings.DontTakeBuildInPlace = true;
 
         var own = new VerticalFreeNoggingCalculator(host, frame).GetMainFrameLines(true);
-        Assert.Equal(new[] { 5.0, 6.0 }, own.Select(x => x.Line.Origin.X));
+        Assert.Equal(new[] { 5.0, 6.0, 7.0 }, own.Select(x => x.Line.Origin.X));
         Assert.All(own, x => Assert.Equal(StudType.Stud, x.StudType));
         Assert.Equal(new[] { 0.0, 1.0 }, new VerticalFreeNoggingCalculator(host, frame).GetMainFrameLines(false).Select(x => x.Line.Origin.X));
 

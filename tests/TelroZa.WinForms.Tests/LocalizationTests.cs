@@ -18,8 +18,10 @@ namespace TelroZa.WinForms.Tests
             var unknown = new Button { Name = "noSuchCode", Text = "keep" };
             var untagged = new CheckBox { Name = "checkBoxPlain", Text = "plain" };
             var group = new GroupBox { Name = "globalCaptionMarks" };
+            var own = new Label { Name = "cNone" };
             var panel = new Panel();
             panel.Controls.Add(label);
+            panel.Controls.Add(own);
             group.Controls.Add(panel);
             group.Controls.Add(unknown);
             using var form = new CaptionForm { Name = "globalCaptionPartSettingsForm" };
@@ -31,6 +33,7 @@ namespace TelroZa.WinForms.Tests
             Assert.Equal("Part Settings", form.Text);
             Assert.Equal("Marks", group.Text);
             Assert.Equal("Hide unused tabs", label.Text);
+            Assert.Equal("Nothing", own.Text);
             Assert.Equal("keep", unknown.Text);
             Assert.Equal("plain", untagged.Text);
         }

@@ -40,15 +40,20 @@ namespace Ac.Mui
 
         /// <summary>
         /// Sets the Text of the container and of every nested control whose Name is a known ml code
-        /// (designer names such as labelHideUnusedTabs).
+        /// (designer names such as labelHideUnusedTabs), looked up in the container's assembly.
         /// </summary>
         public static void SetControlsText(Control container)
         {
-            string text = Find(container.GetType().Assembly, container.Name, null, false, false);
+            SetControlsText(container, container.GetType().Assembly);
+        }
+
+        private static void SetControlsText(Control control, Assembly assembly)
+        {
+            string text = Find(assembly, control.Name, null, false, false);
             if (text != null)
-                container.Text = text;
-            foreach (Control child in container.Controls)
-                SetControlsText(child);
+                control.Text = text;
+            foreach (Control child in control.Controls)
+                SetControlsText(child, assembly);
         }
 
         private static string Find(Assembly assembly, string mlCode, CultureInfo culture, bool assemblyOnly, bool neutralOnly)

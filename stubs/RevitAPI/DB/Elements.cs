@@ -174,7 +174,7 @@ namespace Autodesk.Revit.DB
 
     public partial class FamilySymbol : ElementType
     {
-        public FamilySymbol(Document document, Family family) : base(document)
+        public FamilySymbol(Document document, Family family, BuiltInCategory category = BuiltInCategory.INVALID) : base(document, category)
         {
             Family = family;
             FamilyName = family?.Name ?? "";

@@ -2,7 +2,6 @@ using Autodesk.Revit.DB;
 
 using System;
 using System.Collections.Generic;
-using TelroZa.Utilities;
 
 namespace TelroZa.Revit.FramingDimensioning.BusinessLogic.Comparers.Equality;
 
@@ -19,10 +18,8 @@ public class ParallelVectorEqualityComparer : IEqualityComparer<XYZ>
 
     public int GetHashCode(XYZ v)
     {
-        // Both senses of a direction hash as the one whose first non-zero coordinate is positive.
+        // Both senses of a direction, and directions a hair off an axis, hash alike by their rounded absolute coordinates.
         XYZ d = v.Normalize();
-        double first = Math.Abs(d.X) > DoubleUtilities.Tolerance ? d.X : Math.Abs(d.Y) > DoubleUtilities.Tolerance ? d.Y : d.Z;
-        if (first < 0) d = d.Negate();
-        return HashCode.Combine(Math.Round(d.X, 6), Math.Round(d.Y, 6), Math.Round(d.Z, 6));
+        return HashCode.Combine(Math.Round(Math.Abs(d.X), 6), Math.Round(Math.Abs(d.Y), 6), Math.Round(Math.Abs(d.Z), 6));
     }
 }
