@@ -1,10 +1,8 @@
 using System;
 using System.IO;
 using System.Linq;
-using Ac.Revit.Framing4D.UI.ViewModels;
 using Ac.Revit.Framing4D.UI.ViewModels.FrameHostTypes;
 using Autodesk.Revit.DB;
-using TelroZa.Revit.FramingExtensions4D.Classes.DataClasses.DefaultConfig.Config;
 using TelroZa.Revit.FramingExtensions4D.Classes.Parts.Split.Modify;
 using TelroZa.Revit.FramingExtensions4D.Forms.PartConfiguration.Controllers;
 using TelroZa.Revit.FramingExtensions4D.Forms.PartConfiguration.VM;
@@ -42,36 +40,41 @@ public class PartOrSheathingConfigurationTests
     [Fact]
     public void Links_added_renamed_and_deleted_survive_Persist_and_GetAllLinkInfo()
     {
+        string folder = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString());
+        AppDomain.CurrentDomain.SetData(ConfigAppDomain.SettingsFolderKey, folder);
+        var repository = PartOrSheathingConfigurationVmRepository<PartConfigurationVM>.GetRepository();
+        var boards = new PartConfigurationVM { ConfigurationName = "Boards" };
+        repository.Save(boards);
         var document = new Document();
+        new WallType(document) { Name = "Wall 200" }.SetCompoundStructure(new CompoundStructure(new[]
+            { new CompoundStructureLayer(0.5, MaterialFunctionAssignment.Structure), new CompoundStructureLayer(0.25, MaterialFunctionAssignment.Finish1) }));
+        new FloorType(document);
+
         var config = FrameHostTypesMegaConfig.GetAllLinkInfo(document);
+        var hostType = Assert.Single(config.HostTypes);
+        Assert.Equal("Wall 200", hostType.Name);
+        Assert.Equal(new[] { ("Structure 0.5", FrameLayerType.Frame), ("Finish1 0.25", FrameLayerType.Siding) }, hostType.Layers.Select(l => (l.Name, l.LayerType)));
         Assert.Empty(config.SheathingConfigs);
-        config.HostTypes.Add(new HostObjectAttrbutesAndLayerInfo
-        {
-            Name = "Wall 200",
-            Layers = { new FrameLayerLink { LayerType = FrameLayerType.Siding, ConfigurationGuid = "p1" } }
-        });
-        config.AddNewSheathingConfig(new FrameConfigurationBase("OSB", "s1", ConfigurationType.NONE, 0, "OSB"));
-        config.AddNewSheathingConfig(new FrameConfigurationBase("Gypsum", "s2", ConfigurationType.NONE, 0, "Gypsum"));
-        config.AddNewPanelingConfig(new FrameConfigurationBase("Boards", "p1", ConfigurationType.NONE, 0, "Boards"));
+        Assert.Equal(new[] { (boards.GUID, "Boards") }, config.PanelingConfigs.Select(c => (c.Guid, c.Name)));
+        hostType.Layers[1].ConfigurationGuid = boards.GUID;
         config.Persist();
 
         config = FrameHostTypesMegaConfig.GetAllLinkInfo(document);
-        config.RenameSheathingConfig("s1", "OSB 15");
-        config.RenamePanelingConfig("p1", "Boards 22");
-        config.DeleteSheathingConfig("s2");
+        config.RenamePanelingConfig(boards.GUID, "Boards 22");
         config.Persist();
 
         config = FrameHostTypesMegaConfig.GetAllLinkInfo(document);
-        Assert.Equal(new[] { "OSB 15" }, config.SheathingConfigs.Select(c => c.Name));
         Assert.Equal(new[] { "Boards 22" }, config.GetConfigsFor(FrameLayerType.Siding).Select(c => c.Name));
-        Assert.Equal("p1", config.HostTypes[0].Layers[0].ConfigurationGuid);
+        Assert.Equal(boards.GUID, Assert.Single(config.HostTypes).Layers[1].ConfigurationGuid);
 
         // Deleting a linked configuration leaves its layers unlinked.
-        config.DeletePanelingConfig("p1");
+        repository.Delete(boards.GUID);
+        config.DeletePanelingConfig(boards.GUID);
         config.Persist();
         config = FrameHostTypesMegaConfig.GetAllLinkInfo(document);
         Assert.Empty(config.PanelingConfigs);
-        Assert.Null(config.HostTypes[0].Layers[0].ConfigurationGuid);
+        Assert.Null(Assert.Single(config.HostTypes).Layers[1].ConfigurationGuid);
+        Directory.Delete(folder, true);
     }
 
     [Fact]

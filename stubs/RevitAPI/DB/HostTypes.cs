@@ -1,6 +1,37 @@
-// Stand-in for the host's API (Revit): wall kinds, structural material types and type previews.
+// Stand-in for the host's API (Revit): wall kinds, structural material types, type previews and
+// the layers of a host type.
+using System.Collections.Generic;
+
 namespace Autodesk.Revit.DB
 {
+    public enum MaterialFunctionAssignment { Structure, Substrate, Insulation, Finish1, Finish2, Membrane }
+
+    public class CompoundStructureLayer
+    {
+        public CompoundStructureLayer(double width, MaterialFunctionAssignment function)
+        {
+            Width = width;
+            Function = function;
+        }
+        public double Width { get; }
+        public MaterialFunctionAssignment Function { get; }
+    }
+
+    public class CompoundStructure
+    {
+        private readonly List<CompoundStructureLayer> _layers;
+        public CompoundStructure(IEnumerable<CompoundStructureLayer> layers) { _layers = new List<CompoundStructureLayer>(layers); }
+        public IList<CompoundStructureLayer> GetLayers() => new List<CompoundStructureLayer>(_layers);
+    }
+
+    public partial class HostObjAttributes
+    {
+        private CompoundStructure _compoundStructure;
+        /// <summary>null for a type without layers.</summary>
+        public CompoundStructure GetCompoundStructure() => _compoundStructure;
+        public void SetCompoundStructure(CompoundStructure structure) => _compoundStructure = structure;
+    }
+
     public enum WallKind { Basic, Curtain }
 
     public partial class WallType

@@ -5,6 +5,11 @@ using System.Linq;
 using System.Xml.Serialization;
 using Autodesk.Revit.DB;
 using Autodesk.Revit.DB.ExtensibleStorage;
+using TelroZa.Repository.Configuration;
+using TelroZa.Revit.FramingExtensions4D.Classes.DataClasses.DefaultConfig.Config;
+using TelroZa.Revit.FramingExtensions4D.Forms.PartConfiguration.Controllers;
+using TelroZa.Revit.FramingExtensions4D.Forms.PartConfiguration.VM;
+using TelroZa.Revit.FramingExtensions4D.Forms.PartConfiguration.VM.PartConfiguration;
 using TelroZa.Revit.FramingExtensions4D.Frame.Layers;
 
 namespace Ac.Revit.Framing4D.UI.ViewModels.FrameHostTypes
@@ -25,14 +30,46 @@ namespace Ac.Revit.Framing4D.UI.ViewModels.FrameHostTypes
         public List<FrameConfigurationBase> PanelingConfigs { get; set; } = new();
         public List<HostObjectAttrbutesAndLayerInfo> HostTypes { get; set; } = new();
 
-        /// <summary>The links stored in the document, or none yet.</summary>
+        /// <summary>
+        /// The links stored in the document, with the document's wall, floor and roof types and the
+        /// library's configurations that are not stored yet.
+        /// </summary>
         public static FrameHostTypesMegaConfig GetAllLinkInfo(Document document)
         {
             Entity entity = document.ProjectInformation.GetEntity(GetSchema());
             string xml = entity.IsValid() ? entity.Get<string>(FieldName) : "";
             var config = xml.Length == 0 ? new FrameHostTypesMegaConfig() : (FrameHostTypesMegaConfig)Serializer.Deserialize(new StringReader(xml));
             config._document = document;
+            var hostTypes = new FilteredElementCollector(document).OfClass(typeof(HostObjAttributes)).Cast<HostObjAttributes>()
+                .Where(t => t.Category?.BuiltInCategory is BuiltInCategory.OST_Walls or BuiltInCategory.OST_Floors or BuiltInCategory.OST_Roofs);
+            foreach (var hostType in hostTypes.Where(t => t.GetCompoundStructure() != null && config.HostTypes.All(h => h.UniqueId != t.UniqueId)))
+                config.HostTypes.Add(new HostObjectAttrbutesAndLayerInfo
+                {
+                    UniqueId = hostType.UniqueId,
+                    Name = hostType.Name,
+                    Layers = hostType.GetCompoundStructure().GetLayers()
+                        .Select(l => new FrameLayerLink { Name = $"{l.Function} {l.Width}", LayerType = GetLayerType(l.Function) }).ToList()
+                });
+            AddMissingConfigs(config.SheathingConfigs, PartOrSheathingConfigurationVmRepository<SheathingConfigurationVM>.GetRepository().GetConfigBaseInfo());
+            AddMissingConfigs(config.PanelingConfigs, PartOrSheathingConfigurationVmRepository<PartConfigurationVM>.GetRepository().GetConfigBaseInfo());
             return config;
+        }
+
+        private static FrameLayerType GetLayerType(MaterialFunctionAssignment function) => function switch
+        {
+            MaterialFunctionAssignment.Substrate => FrameLayerType.Sheathing,
+            MaterialFunctionAssignment.Membrane => FrameLayerType.Membrane,
+            MaterialFunctionAssignment.Insulation => FrameLayerType.Batting,
+            MaterialFunctionAssignment.Finish1 or MaterialFunctionAssignment.Finish2 => FrameLayerType.Siding,
+            _ => FrameLayerType.Frame
+        };
+
+        /// <summary>Library configurations become link targets as the window makes a copy one.</summary>
+        private static void AddMissingConfigs(List<FrameConfigurationBase> configurations, List<IXmlConfiguration> library)
+        {
+            foreach (var configuration in library.Where(c => configurations.All(x => x.Guid != c.GUID)))
+                configurations.Add(new FrameConfigurationBase(configuration.ConfigurationName, configuration.GUID,
+                    ConfigurationType.NONE, 0, configuration.ConfigurationName));
         }
 
         public void Persist()
