@@ -19,9 +19,9 @@ namespace Autodesk.Revit.DB
 
     public class CompoundStructure
     {
-        private readonly List<CompoundStructureLayer> _layers;
-        public CompoundStructure(IEnumerable<CompoundStructureLayer> layers) { _layers = new List<CompoundStructureLayer>(layers); }
-        public IList<CompoundStructureLayer> GetLayers() => new List<CompoundStructureLayer>(_layers);
+        private readonly IList<CompoundStructureLayer> _layers;
+        public CompoundStructure(IList<CompoundStructureLayer> layers) { _layers = layers; }
+        public IList<CompoundStructureLayer> GetLayers() => _layers;
     }
 
     public partial class HostObjAttributes
