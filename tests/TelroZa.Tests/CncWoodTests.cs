@@ -97,7 +97,7 @@ public class CncWoodTests
     }
 
     [Fact]
-    public void CncAssemblyFrame_vectors_stay_null_while_the_first_host_has_no_location_line()
+    public void CncAssemblyFrame_vectors_come_from_the_first_host_with_a_location_line_or_stay_null()
     {
         var doc = new Document();
         var wall = new Wall(doc);
@@ -106,5 +106,9 @@ public class CncWoodTests
         Assert.Null(frame.GetFrameVectors());
         wall.Location = new LocationCurve(Line.CreateBound(XYZ.Zero, new XYZ(0, 2, 0)));
         Assert.True(frame.GetFrameVectors().Along.IsAlmostEqualTo(XYZ.BasisY));
+
+        var later = new Wall(doc) { Location = new LocationCurve(Line.CreateBound(XYZ.Zero, new XYZ(3, 0, 0))) };
+        var skipping = (ICncFrame)CncAssemblyFrame.Init(new AssemblyInstance(doc), new() { Framed(null), Framed(new Wall(doc)), Framed(later) });
+        Assert.True(skipping.GetFrameVectors().Along.IsAlmostEqualTo(XYZ.BasisX));
     }
 }

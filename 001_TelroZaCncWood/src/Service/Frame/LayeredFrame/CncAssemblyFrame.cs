@@ -34,13 +34,20 @@ namespace TelroZa.CncWood.Service.Frame.LayeredFrame
         {
             try
             {
-                // Computed once and then cached. An empty list or any exception from FrameVectors
-                // leaves the field null, so null is returned and the next call tries again.
+                // Computed once and then cached. An entry whose FrameVectors throws is skipped; when
+                // no entry gives vectors the field stays null, so null is returned and the next call
+                // tries again.
                 if (_frameVectors == null)
                 {
                     foreach (var item in _wallsAndFrames)
                     {
-                        _frameVectors = new FrameVectors(item.FrameHost);
+                        try
+                        {
+                            _frameVectors = new FrameVectors(item.FrameHost);
+                        }
+                        catch
+                        {
+                        }
                         if (_frameVectors != null)
                             break;
                     }
