@@ -5,7 +5,7 @@ using Autodesk.Revit.DB;
 
 namespace Autodesk.Revit.UI
 {
-    public enum Result { Cancelled = 1, Succeeded = 0 }
+    public enum Result { Failed = -1, Cancelled = 1, Succeeded = 0 }
 
     public partial class UIApplication
     {

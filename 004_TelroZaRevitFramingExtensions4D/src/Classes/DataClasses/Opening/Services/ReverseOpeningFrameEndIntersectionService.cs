@@ -16,8 +16,8 @@ namespace TelroZa.Revit.FramingExtensions4D.Classes.DataClasses.Opening.Services
 
         public Result PromptToReverseDeleteType()
         {
-            // Stays Cancelled when nothing is picked, the opening isn't found on the frame, or any
-            // step throws.
+            // Stays Cancelled when nothing is picked or the opening isn't found on the frame; a step
+            // that throws otherwise is shown and gives Failed.
             var result = Result.Cancelled;
             try
             {
@@ -46,8 +46,13 @@ namespace TelroZa.Revit.FramingExtensions4D.Classes.DataClasses.Opening.Services
                     }
                 }
             }
-            catch 
+            catch (Autodesk.Revit.Exceptions.OperationCanceledException)
             {}
+            catch (System.Exception ex)
+            {
+                TaskDialog.Show("Error", ex.Message);
+                result = Result.Failed;
+            }
             return result;
         }
 

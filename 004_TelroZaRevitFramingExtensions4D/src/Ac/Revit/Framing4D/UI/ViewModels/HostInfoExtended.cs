@@ -123,18 +123,29 @@ namespace Ac.Revit.Framing4D.UI.ViewModels
             CurtainWallCenterlineIsInCoreLayer = curtainWallCenterlineIsInCoreLayer;
             FrameHostType = frameHostType;
             // Revit renders a 256x256 preview, which is scaled down to 32x32 for display. It can
-            // be null, and then no image is set.
-            var x = ((ElementType)frameHostType).GetPreviewImage(new System.Drawing.Size(256, 256));
+            // be null, and then no image is set. The bitmap and its GDI handle are freed once copied.
+            using var x = ((ElementType)frameHostType).GetPreviewImage(new System.Drawing.Size(256, 256));
 
             if (x != null)
             {
-                this.PreviewImage = System.Windows.Interop.Imaging.CreateBitmapSourceFromHBitmap(
-           x.GetHbitmap(),
+                var hBitmap = x.GetHbitmap();
+                try
+                {
+                    this.PreviewImage = System.Windows.Interop.Imaging.CreateBitmapSourceFromHBitmap(
+           hBitmap,
             System.IntPtr.Zero,
             System.Windows.Int32Rect.Empty,
             System.Windows.Media.Imaging.BitmapSizeOptions.FromWidthAndHeight(32, 32));
+                }
+                finally
+                {
+                    DeleteObject(hBitmap);
+                }
             }
         }
+
+        [System.Runtime.InteropServices.DllImport("gdi32.dll")]
+        private static extern bool DeleteObject(System.IntPtr hObject);
 
         [XmlIgnore]
         public HostObjAttributes FrameHostType { get; set; }
