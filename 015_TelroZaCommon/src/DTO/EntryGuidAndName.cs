@@ -15,7 +15,7 @@ public class EntryGuidAndName : IEquatable<EntryGuidAndName>
     /// </summary>
     public bool Equals(EntryGuidAndName other) => Guid == other?.Guid;
     /// <summary>
-    /// Hashes Guid alone, consistent with Equals.
+    /// Hashes Guid alone, consistent with Equals; a null Guid hashes to 0.
     /// </summary>
-    public override int GetHashCode() => Guid.GetHashCode();
+    public override int GetHashCode() => Guid?.GetHashCode() ?? 0;
 }
