@@ -50,6 +50,7 @@ namespace TelroZa.ElementExtentions.StorageClasses.CNC.DataClasses
             set
             {
                 this.command = value;
+                OnPropertyChanged(nameof(Command));
             }
 
         }
@@ -63,6 +64,7 @@ namespace TelroZa.ElementExtentions.StorageClasses.CNC.DataClasses
             set
             {
                 this.commandCode = value;
+                OnPropertyChanged(nameof(CommandCode));
             }
         }
 
@@ -75,6 +77,7 @@ namespace TelroZa.ElementExtentions.StorageClasses.CNC.DataClasses
             set
             {
                 dimensionFromStartEnd = value;
+                OnPropertyChanged(nameof(DimensionFromStartEnd));
             }
         }
 
@@ -88,6 +91,7 @@ namespace TelroZa.ElementExtentions.StorageClasses.CNC.DataClasses
             set
             {
                 commandTolerance = value;
+                OnPropertyChanged(nameof(CommandTolerance));
             }
         }
 
@@ -101,9 +105,12 @@ namespace TelroZa.ElementExtentions.StorageClasses.CNC.DataClasses
             set
             {
                 commandLength = value;
+                OnPropertyChanged(nameof(CommandLength));
             }
         }
 
         public event PropertyChangedEventHandler PropertyChanged;
+
+        void OnPropertyChanged(string propertyName) => PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(propertyName));
     }
 }
