@@ -139,13 +139,10 @@ namespace Ac.Revit.Framing4D.UI.ViewModels
                 }
                 finally
                 {
-                    DeleteObject(hBitmap);
+                    TelroZa.Revit.FramingExtensions4D.Forms.SmartDetails.VM.Tabs.PointBasedTabProvider.DeleteObject(hBitmap);
                 }
             }
         }
-
-        [System.Runtime.InteropServices.DllImport("gdi32.dll")]
-        private static extern bool DeleteObject(System.IntPtr hObject);
 
         [XmlIgnore]
         public HostObjAttributes FrameHostType { get; set; }
